@@ -158,6 +158,11 @@ namespace AB
                     tags_name[a].Visible = true;
                     tags_text[a].Visible = true;
                 }
+                // Rows past the current fields are hidden, as after a field is removed in settings.
+                for (a = a + 1; a < 20; a++)
+                {
+                    tags_text[a].Visible = tags_name[a].Visible = false;
+                }
             }
             catch (Exception ex)
             {
@@ -177,11 +182,11 @@ namespace AB
                 if (key == null)
                 {
                     cx.Load("c.xml");
-                    FileStream x = new FileStream(cpath, FileMode.OpenOrCreate, FileAccess.Write);
+                    FileStream x = new FileStream(cpath, FileMode.Create, FileAccess.Write);
                     cx.Save(x);
                     x.Close();
                     ax.Load("a.xml");
-                    FileStream y = new FileStream(apath, FileMode.OpenOrCreate, FileAccess.Write);
+                    FileStream y = new FileStream(apath, FileMode.Create, FileAccess.Write);
                     ax.Save(y);
                     y.Close();
                     key = Registry.CurrentUser.CreateSubKey(@"Software\AB\frun");
@@ -227,6 +232,11 @@ namespace AB
                 // shows only some entries.
                 tags_text[0].Text = anl.Item(ind[a]).FirstChild.InnerText;
                 XmlNodeList cln = anl.Item(ind[a]).ChildNodes;
+                // Rows the entry has no element for are left empty.
+                for (int b = 1; b < 20; b++)
+                {
+                    tags_text[b].Text = "";
+                }
                 // Child 0 is Name and child 1 is the label element with the groups, so fields
                 // start at child 2 and go to row b - 1.
                 for (int b = 2; b < cln.Count; b++)
@@ -259,9 +269,16 @@ namespace AB
                     {
                         group_list.SelectedIndex = 0;
                     }
-                    // Membership is a substring test on the raw inner XML of the label element, so
-                    // a group name that occurs inside another group's name also matches.
-                    int y = cln[1].InnerXml.IndexOf(labels[group_list.SelectedIndex]);
+                    // A contact is in the group when one el of its label element holds exactly the
+                    // group's name.
+                    int y = -1;
+                    for (int b = 0; b < cln[1].ChildNodes.Count; b++)
+                    {
+                        if (cln[1].ChildNodes[b].InnerText == labels[group_list.SelectedIndex])
+                        {
+                            y = b;
+                        }
+                    }
                     if (y != -1)
                     {
                         contacts[t] = anl.Item(z).FirstChild.InnerText;
@@ -495,6 +512,12 @@ namespace AB
             try
             {
                 settings_pan.Visible = true;
+                // Boxes past the current fields and groups are emptied, so a field or group
+                // removed at the last Save is not shown again.
+                for (int a = 0; a < 20; a++)
+                {
+                    stags[a].Text = slabs[a].Text = "";
+                }
                 for (int a = 0; a < cnl.Count; a++)
                 {
                     stags[a].Text = cnl[a].InnerText;
@@ -872,14 +895,14 @@ namespace AB
 
         private void import_pan_VisibleChanged(object sender, EventArgs e)
         {
-            // This toggles rather than sets. It stays right only while each show of an overlay
-            // panel is paired with a hide and no two panels are open at once.
-            toolbar.Enabled = !toolbar.Enabled;
+            // The toolbar is enabled exactly when no overlay panel is shown. It is set from the
+            // panels, not toggled, so a change made while a dialog disables the form is not lost.
+            toolbar.Enabled = !import_pan.Visible && !print_pan.Visible && !settings_pan.Visible;
         }
 
         private void print_pan_VisibleChanged(object sender, EventArgs e)
         {
-            toolbar.Enabled = !toolbar.Enabled;
+            toolbar.Enabled = !import_pan.Visible && !print_pan.Visible && !settings_pan.Visible;
         }
 
         private void print_close_Click(object sender, EventArgs e)
@@ -913,7 +936,7 @@ namespace AB
 
         private void settings_pan_VisibleChanged(object sender, EventArgs e)
         {
-            toolbar.Enabled = !toolbar.Enabled;
+            toolbar.Enabled = !import_pan.Visible && !print_pan.Visible && !settings_pan.Visible;
         }
 
         private void settings_close_Click(object sender, EventArgs e)
@@ -961,7 +984,11 @@ namespace AB
                 y.Close();
                 cx.Load(cpath);
                 group_list.Items.Clear();
+                group_select.DropDownItems.Clear();
+                group_remove.DropDownItems.Clear();
                 cx_load();
+                // As after start, the first group is selected and listed.
+                group_list.SelectedIndex = 0;
                 settings_pan.Visible = false;
             }
             catch (Exception ex)

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using Microsoft.Win32;
 using Xunit;
 
@@ -34,7 +36,7 @@ static class AppRun
             closer = new Timer { Interval = 50 };
             closer.Tick += (s, e) =>
             {
-                foreach (Form box in new List<Form>(Application.OpenForms.Cast()))
+                foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (box.GetType().Name == "MessageBoxForm")
                     {
@@ -50,17 +52,48 @@ static class AppRun
         return form;
     }
 
-    static IEnumerable<Form> Cast(this FormCollection forms)
-    {
-        foreach (Form f in forms)
-        {
-            yield return f;
-        }
-    }
-
     public static T Get<T>(this global::AB.AB form, string name)
     {
         return (T)typeof(global::AB.AB).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
+    public static void Press(this global::AB.AB form, string name)
+    {
+        object control = typeof(global::AB.AB).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        if (control is ToolStripItem)
+        {
+            ((ToolStripItem)control).PerformClick();
+        }
+        else
+        {
+            ((Button)control).PerformClick();
+        }
+    }
+
+    // Adds a contact through Add Contact and Save and Close: its Name, then a value per field row.
+    public static void Add(this global::AB.AB form, string name, params string[] values)
+    {
+        form.Press("add_contact");
+        TextBox[] rows = form.Get<TextBox[]>("tags_text");
+        rows[0].Text = name;
+        for (int a = 0; a < values.Length; a++)
+        {
+            rows[a + 1].Text = values[a];
+        }
+        form.Press("add_save_close");
+    }
+
+    public static string[] Listed(this global::AB.AB form)
+    {
+        return form.Get<CheckedListBox>("contact_list").Items.Cast<object>().Select(i => i.ToString()).ToArray();
+    }
+
+    // The saved entries, each as its child elements' names and texts: "Name=Ann|label=All|Phone=1|...".
+    public static string[] Saved()
+    {
+        XmlDocument ax = new XmlDocument();
+        ax.Load(APath);
+        return ax.DocumentElement.ChildNodes.Cast<XmlNode>().Select(e => string.Join("|", e.ChildNodes.Cast<XmlNode>().Select(c => c.Name + "=" + string.Join(",", c.ChildNodes.Cast<XmlNode>().Select(v => v.InnerText))))).ToArray();
     }
 
     public static void Call(this global::AB.AB form, string name, params object[] args)
