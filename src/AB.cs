@@ -660,9 +660,9 @@ namespace AB
                     contact_list.Items.Clear();
                     string sss = search.Text;
                     // Each space-separated word is tested against all text of an entry, group
-                    // names included, ignoring case. An empty word, as from two spaces in a row,
-                    // matches every entry.
-                    string[] sxc = sss.Split(' ');
+                    // names included, ignoring case. Empty words, as from two spaces in a row, are
+                    // left out, so a text with no word finds nothing.
+                    string[] sxc = sss.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     // Search uses anl as last loaded; a.xml is not read again here.
                     for (int a = 0; a < anl.Count; a++)
                     {
@@ -753,11 +753,17 @@ namespace AB
                     aa++;
                 }
                 csvlength = aa;
+                // Each import offers only this file's columns, in the rows of the current fields.
+                for (int a = 0; a < 20; a++)
+                {
+                    tags_csv[a].Items.Clear();
+                    tags_csv[a].Visible = tags_import[a].Visible = false;
+                }
                 tags_import[0].Visible = true;
                 tags_csv[0].Visible = true;
-                // The Name combo uses fieldCount - 1 as its bound, so the last column is not
-                // listed for Name.
-                for (int a = 0; a < fieldCount - 1; a++)
+                // The Name combo lists the same columns as the field combos, so fullfield maps its
+                // index too.
+                for (int a = 0; a < fieldCount; a++)
                 {
                     if (fcount[a] > 0)
                     {
@@ -1001,13 +1007,12 @@ namespace AB
         {
             try
             {
-                // Encoding.ASCII writes any non-ASCII character as '?'.
-                StreamWriter mj = new StreamWriter(exportdialog.FileName, false, Encoding.ASCII);
+                StreamWriter mj = new StreamWriter(exportdialog.FileName, false, Encoding.UTF8);
                 for (int a = 0; a < cnl.Count + 1; a++)
                 {
                     // Every value, header included, is followed by a comma, so each line ends with
-                    // one. Values are not quoted, so a comma inside a value adds a column. Group
-                    // labels in child 1 are not exported.
+                    // one. Values are quoted where they need it (csv_value). Group labels in child 1
+                    // are not exported.
                     mj.Write(tags_name[a].Text + ",");
                 }
                 mj.WriteLine();
@@ -1017,11 +1022,11 @@ namespace AB
                 {
                     for (int a = 0; a < contact_list.CheckedIndices.Count; a++)
                     {
-                        mj.Write(anl[ind[contact_list.CheckedIndices[a]]].ChildNodes[0].InnerText);
+                        mj.Write(csv_value(anl[ind[contact_list.CheckedIndices[a]]].ChildNodes[0].InnerText));
                         mj.Write(",");
                         for (int b = 0; b < cnl.Count; b++)
                         {
-                            mj.Write(anl[ind[contact_list.CheckedIndices[a]]].ChildNodes[b + 2].InnerText);
+                            mj.Write(csv_value(anl[ind[contact_list.CheckedIndices[a]]].ChildNodes[b + 2].InnerText));
                             mj.Write(",");
                         }
                         mj.WriteLine();
@@ -1031,11 +1036,11 @@ namespace AB
                 {
                     for (int a = 0; a < contact_list.Items.Count; a++)
                     {
-                        mj.Write(anl[ind[a]].ChildNodes[0].InnerText);
+                        mj.Write(csv_value(anl[ind[a]].ChildNodes[0].InnerText));
                         mj.Write(",");
                         for (int b = 0; b < cnl.Count; b++)
                         {
-                            mj.Write(anl[ind[a]].ChildNodes[b + 2].InnerText);
+                            mj.Write(csv_value(anl[ind[a]].ChildNodes[b + 2].InnerText));
                             mj.Write(",");
                         }
                         mj.WriteLine();
@@ -1047,6 +1052,19 @@ namespace AB
             {
                 MessageBox.Show(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// A value with a comma, a double quote or a line break is written in double quotes, its
+        /// quotes doubled, so the import reads it back as one field.
+        /// </summary>
+        string csv_value(string value)
+        {
+            if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) != -1)
+            {
+                return "\"" + value.Replace("\"", "\"\"") + "\"";
+            }
+            return value;
         }
     }
 }
