@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using Microsoft.Win32;
 using Xunit;
 
@@ -61,6 +62,10 @@ public class MainViewTests
             Assert.Equal(new[] { "Family", "Friends", "Work", "Club" }, form.Get<ToolStripDropDownButton>("group_select").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
             Assert.Equal(new[] { "Family", "Friends", "Work", "Club" }, form.Get<ToolStripDropDownButton>("group_remove").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
             Assert.Equal(new[] { "Name", "Phone", "Address" }, form.Get<Label[]>("tags_name").Where(l => l.Visible).Select(l => l.Text));
+            XmlDocument cx = new XmlDocument();
+            cx.Load(AppRun.CPath);
+            Assert.Equal(new[] { "Phone", "Address" }, cx.GetElementsByTagName("el").Cast<XmlNode>().Select(n => n.InnerText));
+            Assert.Equal(new[] { "All", "Family", "Friends", "Work", "Club" }, cx.GetElementsByTagName("elx").Cast<XmlNode>().Select(n => n.InnerText));
             Assert.Equal(0, form.Get<ListBox>("group_list").SelectedIndex);
             Assert.Equal(new[] { "Ann Lee", "Bob Roy" }, form.Listed());
             form.Press("add_group");

@@ -1,11 +1,13 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 public class StartTests
 {
     [Fact]
-    public void FirstStartShowsTheShippedGroupsAndFields()
+    public void FirstStartCopiesTheShippedDataAndALaterStartReadsAppData()
     {
         using (var form = AppRun.Start())
         {
@@ -14,6 +16,13 @@ public class StartTests
             Assert.Empty(form.Get<CheckedListBox>("contact_list").Items);
             var rows = form.Get<Label[]>("tags_name").Where(l => l.Visible).Select(l => l.Text);
             Assert.Equal(new[] { "Name", "Phone", "Email", "Address" }, rows);
+            Assert.NotNull(Registry.CurrentUser.OpenSubKey(@"Software\AB\frun"));
+            Assert.True(File.Exists(AppRun.CPath) && File.Exists(AppRun.APath));
+            form.Add("Ann Lee", "1");
+        }
+        using (var form = AppRun.Start(false))
+        {
+            Assert.Equal(new[] { "Ann Lee" }, form.Listed());
             Assert.Empty(AppRun.Messages);
         }
     }
