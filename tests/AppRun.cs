@@ -31,22 +31,24 @@ static class AppRun
         }
         Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
         Messages.Clear();
-        if (closer == null)
+        // A new timer each start, on the thread that runs this test's message loops.
+        if (closer != null)
         {
-            closer = new Timer { Interval = 50 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (box.GetType().Name == "MessageBoxForm")
-                    {
-                        Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                        box.Close();
-                    }
-                }
-            };
-            closer.Start();
+            closer.Dispose();
         }
+        closer = new Timer { Interval = 50 };
+        closer.Tick += (s, e) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (box.GetType().Name == "MessageBoxForm")
+                {
+                    Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+            }
+        };
+        closer.Start();
         global::AB.AB form = new global::AB.AB();
         form.Show();
         return form;
@@ -59,7 +61,7 @@ static class AppRun
 
     public static void Press(this global::AB.AB form, string name)
     {
-        object control = typeof(global::AB.AB).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        object control = form.Get<object>(name);
         if (control is ToolStripItem)
         {
             ((ToolStripItem)control).PerformClick();
@@ -68,6 +70,12 @@ static class AppRun
         {
             ((Button)control).PerformClick();
         }
+    }
+
+    // Clicks the item named group in the Add to Group (group_select) or Remove from Group menu.
+    public static void Menu(this global::AB.AB form, string menu, string group)
+    {
+        form.Get<ToolStripDropDownButton>(menu).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == group).PerformClick();
     }
 
     // Adds a contact through Add Contact and Save and Close: its Name, then a value per field row.

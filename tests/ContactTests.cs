@@ -58,11 +58,6 @@ public class ContactTests
         }
     }
 
-    static void Menu(global::AB.AB form, string menu, string group)
-    {
-        form.Get<ToolStripDropDownButton>(menu).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == group).PerformClick();
-    }
-
     [Fact]
     public void SelectAllAndNoneAndTheGroupMenusActOnCheckedContacts()
     {
@@ -79,14 +74,14 @@ public class ContactTests
 
             list.SetItemChecked(0, true);
             list.SetItemChecked(2, true);
-            Menu(form, "group_select", "Family");
+            form.Menu("group_select", "Family");
             list.SetItemChecked(0, true);
-            Menu(form, "group_select", "Family");
+            form.Menu("group_select", "Family");
             Assert.Equal(new[] { "All,Family", "All", "All,Family" }, AppRun.Saved().Select(e => e.Split('|')[1].Substring(6)));
 
             list.SetItemChecked(0, true);
             list.SetItemChecked(1, true);
-            Menu(form, "group_remove", "Family");
+            form.Menu("group_remove", "Family");
             Assert.Equal(new[] { "All", "All", "All,Family" }, AppRun.Saved().Select(e => e.Split('|')[1].Substring(6)));
             form.Get<ListBox>("group_list").SelectedIndex = 1;
             Assert.Equal(new[] { "Cal Fox" }, form.Listed());

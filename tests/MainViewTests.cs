@@ -36,7 +36,7 @@ public class MainViewTests
             form.Add("Ann Lee", "1");
             form.Add("Bob Roy", "2");
             form.Get<CheckedListBox>("contact_list").SetItemChecked(1, true);
-            form.Get<ToolStripDropDownButton>("group_select").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Workshop").PerformClick();
+            form.Menu("group_select", "Workshop");
 
             Choose(form, "Workshop");
             Assert.Equal(new[] { "Bob Roy" }, form.Listed());
