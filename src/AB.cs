@@ -35,6 +35,7 @@ namespace AB
         /// </summary>
         string[] tags = new string[20], labels = new string[20], contacts = new string[2000];
         int[] ind = new int[2000];
+        XmlNode edit_entry;//entry shown in edit; add_save_close writes the edited values in its place
         TextBox[] tags_text = new TextBox[20], stags = new TextBox[20], slabs = new TextBox[20];
         Label[] tags_name = new Label[20], tags_import = new Label[20];
         ComboBox[] tags_csv = new ComboBox[20];
@@ -109,6 +110,9 @@ namespace AB
                 stags[a].Location = new Point(stags_lab.Location.X, stags[a - 1].Location.Y + 17);
                 settings_pan.Controls.Add(stags[a]);
             }
+            // Row 0 of the contact view is Name, so 19 fields have a row and the last field box
+            // is not shown.
+            stags[19].Visible = false;
             slabs[0] = new TextBox();
             slabs[0].Size = new Size(200, 15);
             slabs[0].Location = new Point(slabs_lab.Location.X, slabs_lab.Location.Y + slabs_lab.Size.Height + 5);
@@ -228,6 +232,8 @@ namespace AB
             try
             {
                 int a = contact_list.SelectedIndex;
+                // Showing another contact ends an edit that was not saved.
+                edit_entry = null;
                 // ind maps a contact_list position to the entry's index in anl, since the list
                 // shows only some entries.
                 tags_text[0].Text = anl.Item(ind[a]).FirstChild.InnerText;
@@ -258,16 +264,22 @@ namespace AB
                 // a.xml is reloaded on every group change, so anl and ind describe the file as
                 // last saved.
                 ax.Load(apath);
+                edit_entry = null;
                 int z = 0, t = 0;
                 anl = ax.GetElementsByTagName("entry");
                 while (z < anl.Count)
                 {
                     XmlNodeList cln = anl.Item(z).ChildNodes;
                     // -1 occurs after group_list.Items is cleared. Selecting 0 raises this handler
-                    // again before this pass goes on.
+                    // again, which lists the first group, so this pass ends; an empty list has no
+                    // group to select.
                     if (group_list.SelectedIndex == -1)
                     {
-                        group_list.SelectedIndex = 0;
+                        if (group_list.Items.Count > 0)
+                        {
+                            group_list.SelectedIndex = 0;
+                        }
+                        return;
                     }
                     // A contact is in the group when one el of its label element holds exactly the
                     // group's name.
@@ -425,6 +437,7 @@ namespace AB
         {
             try
             {
+                edit_entry = null;
                 add_close.Visible = true;
                 add_save_close.Visible = true;
                 add_save_more.Visible = true;
@@ -445,6 +458,11 @@ namespace AB
         {
             try
             {
+                // An edited entry is taken out before the sort; the new entry takes its place.
+                if (edit_entry != null)
+                {
+                    ax.DocumentElement.RemoveChild(edit_entry);
+                }
                 string[] ac = new String[anl.Count + 1];
                 for (int p = 0; p < anl.Count; p++)
                 {
@@ -461,12 +479,13 @@ namespace AB
                 XmlElement xec2 = ax.CreateElement("Name");
                 xec2.InnerText = tags_text[0].Text;
                 xe.AppendChild(xec2);
-                // Every new entry starts with an el of All under label.
+                // Every new entry starts with an el of All under label. An edited entry keeps its
+                // own label element, so it stays in its groups.
                 XmlElement xecl = ax.CreateElement("label");
                 XmlElement xefl = ax.CreateElement("el");
                 xefl.InnerText = "All";
                 xecl.AppendChild(xefl);
-                xe.AppendChild(xecl);
+                xe.AppendChild(edit_entry == null ? xecl : edit_entry.ChildNodes[1]);
                 // Field values are appended in the order of the el list in c.xml. Every reader
                 // takes field b from child b + 2, so this order and that list must stay in step.
                 for (int a = 0; a < cnl.Count; a++)
@@ -615,14 +634,9 @@ namespace AB
                     tags_text[a].ReadOnly = false;
                 }
                 add_save_close.Visible = true;
-                // The entry is removed from a.xml at once. add_save_close writes the edited values
-                // back as a new entry at its sorted place; only Save and Close is shown for this.
-                ax.DocumentElement.RemoveChild(anl.Item(ind[contact_list.SelectedIndex]));
-                FileStream x = new FileStream(apath, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite);
-                ax.Save(x);
-                x.Close();
-                ax.Load(apath);
-                anl = ax.GetElementsByTagName("entry");
+                // The entry stays in a.xml until add_save_close writes the edited values, at their
+                // sorted place, in place of it; only Save and Close is shown for this.
+                edit_entry = anl.Item(ind[contact_list.SelectedIndex]);
             }
             catch (Exception ex)
             {
@@ -729,7 +743,8 @@ namespace AB
         {
             try
             {
-                csv = new CsvReader(new StreamReader(importdialog.FileName), true);
+                StreamReader sr = new StreamReader(importdialog.FileName);
+                csv = new CsvReader(sr, true);
                 fieldCount = csv.FieldCount;
                 fcount = new int[fieldCount];
                 headers = csv.GetFieldHeaders();
@@ -753,6 +768,7 @@ namespace AB
                     aa++;
                 }
                 csvlength = aa;
+                sr.Close();
                 // Each import offers only this file's columns, in the rows of the current fields.
                 for (int a = 0; a < 20; a++)
                 {
@@ -807,6 +823,8 @@ namespace AB
         {
             try
             {
+                // The rows are saved as new contacts, not in place of one shown in edit.
+                edit_entry = null;
                 for (int a = 0; a < csvlength; a++)
                 {
                     for (int b = 0; b < cnl.Count + 1; b++)
@@ -855,7 +873,7 @@ namespace AB
                 }
                 sw.Write("</tr>");
                 // Checked contacts are printed when any are checked; otherwise every contact now
-                // in the list is printed.
+                // in the list is printed. A field added after an entry was saved prints empty.
                 if (contact_list.CheckedIndices.Count > 0)
                 {
                     for (int a = 0; a < contact_list.CheckedIndices.Count; a++)
@@ -866,7 +884,7 @@ namespace AB
                         for (int b = 0; b < cnl.Count; b++)
                         {
                             sw.Write("<td>");
-                            sw.Write(WebUtility.HtmlEncode(anl[ind[contact_list.CheckedIndices[a]]].ChildNodes[b + 2].InnerText));
+                            sw.Write(WebUtility.HtmlEncode(anl[ind[contact_list.CheckedIndices[a]]].ChildNodes[b + 2]?.InnerText));
                             sw.Write("</td>");
                         }
                         sw.Write("</tr>");
@@ -882,7 +900,7 @@ namespace AB
                         for (int b = 0; b < cnl.Count; b++)
                         {
                             sw.Write("<td>");
-                            sw.Write(WebUtility.HtmlEncode(anl[ind[a]].ChildNodes[b + 2].InnerText));
+                            sw.Write(WebUtility.HtmlEncode(anl[ind[a]].ChildNodes[b + 2]?.InnerText));
                             sw.Write("</td>");
                         }
                         sw.Write("</tr>");
@@ -1017,7 +1035,7 @@ namespace AB
                 }
                 mj.WriteLine();
                 // Checked contacts are exported when any are checked; otherwise every contact now
-                // in the list is exported.
+                // in the list is exported. A field added after an entry was saved is left empty.
                 if (contact_list.CheckedIndices.Count > 0)
                 {
                     for (int a = 0; a < contact_list.CheckedIndices.Count; a++)
@@ -1026,7 +1044,7 @@ namespace AB
                         mj.Write(",");
                         for (int b = 0; b < cnl.Count; b++)
                         {
-                            mj.Write(csv_value(anl[ind[contact_list.CheckedIndices[a]]].ChildNodes[b + 2].InnerText));
+                            mj.Write(csv_value(anl[ind[contact_list.CheckedIndices[a]]].ChildNodes[b + 2]?.InnerText ?? ""));
                             mj.Write(",");
                         }
                         mj.WriteLine();
@@ -1040,7 +1058,7 @@ namespace AB
                         mj.Write(",");
                         for (int b = 0; b < cnl.Count; b++)
                         {
-                            mj.Write(csv_value(anl[ind[a]].ChildNodes[b + 2].InnerText));
+                            mj.Write(csv_value(anl[ind[a]].ChildNodes[b + 2]?.InnerText ?? ""));
                             mj.Write(",");
                         }
                         mj.WriteLine();

@@ -41,19 +41,27 @@ public class ContactTests
         {
             form.Add("Ann Lee", "1");
             form.Add("Bob Roy", "2");
-            form.Get<CheckedListBox>("contact_list").SelectedIndex = 0;
+            CheckedListBox list = form.Get<CheckedListBox>("contact_list");
+            list.SetItemChecked(0, true);
+            form.Menu("group_select", "Family");
+            list.SelectedIndex = 0;
             form.Press("edit");
             TextBox[] rows = form.Get<TextBox[]>("tags_text");
             Assert.False(rows[1].ReadOnly);
             rows[0].Text = "Dan Ray";
             rows[2].Text = "dan@x";
             form.Press("add_save_close");
-            Assert.Equal(new[] { "Name=Bob Roy|label=All|Phone=2|Email=Null|Address=Null", "Name=Dan Ray|label=All|Phone=1|Email=dan@x|Address=Null" }, AppRun.Saved());
+            Assert.Equal(new[] { "Name=Bob Roy|label=All|Phone=2|Email=Null|Address=Null", "Name=Dan Ray|label=All,Family|Phone=1|Email=dan@x|Address=Null" }, AppRun.Saved());
 
-            form.Get<CheckedListBox>("contact_list").SelectedIndex = 0;
+            // An edit left unsaved keeps the entry, also when a new contact is saved next.
+            list.SelectedIndex = 0;
+            form.Press("edit");
+            form.Add("Cal Fox");
+            Assert.Equal(new[] { "Bob Roy", "Cal Fox", "Dan Ray" }, AppRun.Saved().Select(e => e.Split('|')[0].Substring(5)));
+
+            list.SelectedIndex = 0;
             form.Press("delete");
-            Assert.Equal(new[] { "Dan Ray" }, form.Listed());
-            Assert.Equal(new[] { "Name=Dan Ray|label=All|Phone=1|Email=dan@x|Address=Null" }, AppRun.Saved());
+            Assert.Equal(new[] { "Cal Fox", "Dan Ray" }, form.Listed());
             Assert.Empty(AppRun.Messages);
         }
     }
@@ -111,6 +119,14 @@ public class ContactTests
             form.Press("Print");
             Assert.DoesNotContain("Ann", File.ReadAllText(page));
             Assert.Contains("<tr><td>Bob Roy</td>", File.ReadAllText(page));
+            form.Press("print_close");
+
+            // A field added in settings has no value in the contacts saved before it.
+            form.Press("add_group");
+            form.Get<TextBox[]>("stags")[3].Text = "Mobile";
+            form.Press("settings_save");
+            form.Press("Print");
+            Assert.Contains("<tr><td>Ann &lt;Lee&gt;</td><td>1</td><td>Null</td><td>Null</td><td></td></tr>", File.ReadAllText(page));
             Assert.Empty(AppRun.Messages);
         }
     }

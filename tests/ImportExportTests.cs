@@ -76,6 +76,13 @@ public class ImportExportTests
             file = Export(form);
             Assert.Contains("José Ruiz", File.ReadAllText(file, Encoding.UTF8));
             saved = AppRun.Saved();
+
+            // A field added in settings has no value in the contacts saved before it.
+            form.Press("add_group");
+            form.Get<TextBox[]>("stags")[3].Text = "Mobile";
+            form.Press("settings_save");
+            Assert.Equal("Ann Lee,1,Null,Null,,", File.ReadAllLines(Export(form))[1]);
+            Assert.Empty(AppRun.Messages);
         }
         using (var form = AppRun.Start())
         {

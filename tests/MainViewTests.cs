@@ -74,6 +74,21 @@ public class MainViewTests
             form.Press("settings_close");
             form.Add("Cal Fox", "3", "Elm St");
             Assert.Equal(new[] { "Ann Lee", "Bob Roy", "Cal Fox" }, form.Listed());
+
+            // Every field box offered has a row; row 0 is Name.
+            form.Press("add_group");
+            string[] fields = form.Get<TextBox[]>("stags").Where(t => t.Visible).Select(t => "F" + t.Location.Y).ToArray();
+            SaveSettings(form, fields, new[] { "All" });
+            form.Add("Dee Max", fields);
+            form.Get<CheckedListBox>("contact_list").SelectedIndex = 3;
+            Assert.Equal(fields, form.Get<TextBox[]>("tags_text").Skip(1).Where(t => t.Visible).Select(t => t.Text));
+            Assert.Empty(AppRun.Messages);
+
+            // Clearing the group list leaves no group to list.
+            ListBox groups = form.Get<ListBox>("group_list");
+            groups.Items.Clear();
+            form.Call("group_list_SelectedIndexChanged", groups, System.EventArgs.Empty);
+            Assert.Empty(form.Listed());
             Assert.Empty(AppRun.Messages);
         }
     }
