@@ -634,8 +634,8 @@ namespace AB
                     tags_text[a].ReadOnly = false;
                 }
                 add_save_close.Visible = true;
-                // The entry stays in a.xml until add_save_close writes the edited values, at their
-                // sorted place, in place of it; only Save and Close is shown for this.
+                // The entry stays in a.xml until add_save_close replaces it with the edited values
+                // at their sorted place; only Save and Close is shown for this.
                 edit_entry = anl.Item(ind[contact_list.SelectedIndex]);
             }
             catch (Exception ex)

@@ -77,7 +77,7 @@ public class MainViewTests
 
             // Every field box offered has a row; row 0 is Name.
             form.Press("add_group");
-            string[] fields = form.Get<TextBox[]>("stags").Where(t => t.Visible).Select(t => "F" + t.Location.Y).ToArray();
+            string[] fields = form.Get<TextBox[]>("stags").Where(t => t.Visible).Select((t, a) => "F" + a).ToArray();
             SaveSettings(form, fields, new[] { "All" });
             form.Add("Dee Max", fields);
             form.Get<CheckedListBox>("contact_list").SelectedIndex = 3;
