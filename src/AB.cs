@@ -28,8 +28,8 @@ namespace AB
         /// <summary>
         /// a.xml holds the contact entries; c.xml holds the field and group names.
         /// </summary>
-        string apath = Application.LocalUserAppDataPath.ToString() + "a.xml";
-        string cpath = Application.LocalUserAppDataPath.ToString() + "c.xml";
+        string apath = Application.LocalUserAppDataPath + "a.xml";
+        string cpath = Application.LocalUserAppDataPath + "c.xml";
         /// <summary>
         /// Fixed sizes: 20 fields or groups and 2000 listed contacts.
         /// </summary>
@@ -667,16 +667,14 @@ namespace AB
         {
             try
             {
-                // 13 is Enter.
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     int t = 0;
                     contact_list.Items.Clear();
-                    string sss = search.Text;
                     // Each space-separated word is tested against all text of an entry, group
                     // names included, ignoring case. Empty words, as from two spaces in a row, are
                     // left out, so a text with no word finds nothing.
-                    string[] sxc = sss.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] sxc = search.Text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     // Search uses anl as last loaded; a.xml is not read again here.
                     for (int a = 0; a < anl.Count; a++)
                     {
@@ -834,8 +832,7 @@ namespace AB
                             tags_text[b].Text = "Null";
                         else
                         {
-                            int so = fullfield[tags_csv[b].SelectedIndex];
-                            tags_text[b].Text = csvdata[so, a];
+                            tags_text[b].Text = csvdata[fullfield[tags_csv[b].SelectedIndex], a];
                             if (tags_text[b].Text == "")
                                 tags_text[b].Text = "Null";
                         }
@@ -863,7 +860,7 @@ namespace AB
             {
                 // The table is written to p.htm in the user's app data path and shown in
                 // print_browser, which does the preview and printing.
-                StreamWriter sw = new StreamWriter(Application.UserAppDataPath.ToString() + "p.htm", false, Encoding.ASCII);
+                StreamWriter sw = new StreamWriter(Application.UserAppDataPath + "p.htm", false, Encoding.ASCII);
                 sw.Write("<html><head><title>Contacts</title></head><body><br><br><table><tr>");
                 for (int a = 0; a < cnl.Count + 1; a++)
                 {
@@ -909,7 +906,7 @@ namespace AB
                 sw.Write("</table></body></html>");
                 sw.Close();
                 print_pan.Visible = true;
-                print_browser.Navigate(Application.UserAppDataPath.ToString() + "p.htm");
+                print_browser.Navigate(Application.UserAppDataPath + "p.htm");
             }
             catch (Exception ex)
             {
