@@ -463,16 +463,16 @@ namespace AB
                 {
                     ax.DocumentElement.RemoveChild(edit_entry);
                 }
-                string[] ac = new String[anl.Count + 1];
+                string[] names = new String[anl.Count + 1];
                 for (int p = 0; p < anl.Count; p++)
                 {
-                    ac[p] = anl[p].FirstChild.InnerText;
+                    names[p] = anl[p].FirstChild.InnerText;
                 }
-                ac[anl.Count] = tags_text[0].Text;
-                Array.Sort(ac);
+                names[anl.Count] = tags_text[0].Text;
+                Array.Sort(names);
                 // IndexOf returns the first equal name, so a new entry goes in front of existing
                 // entries with the same Name.
-                int pos = Array.IndexOf(ac, tags_text[0].Text);
+                int pos = Array.IndexOf(names, tags_text[0].Text);
 
                 XmlElement xe = ax.CreateElement("entry");
                 XmlElement xec;
@@ -559,14 +559,14 @@ namespace AB
                 // This is the same insert as add_save_close, but the add buttons stay up and the
                 // boxes are cleared for the next contact. The contact list is refreshed only when
                 // the add panel is closed.
-                string[] ac = new String[anl.Count + 1];
+                string[] names = new String[anl.Count + 1];
                 for (int a = 0; a < anl.Count; a++)
                 {
-                    ac[a] = anl[a].FirstChild.InnerText;
+                    names[a] = anl[a].FirstChild.InnerText;
                 }
-                ac[anl.Count] = tags_text[0].Text;
-                Array.Sort(ac);
-                int pos = Array.IndexOf(ac, tags_text[0].Text);
+                names[anl.Count] = tags_text[0].Text;
+                Array.Sort(names);
+                int pos = Array.IndexOf(names, tags_text[0].Text);
 
                 XmlElement xe = ax.CreateElement("entry");
                 XmlElement xec;
@@ -674,20 +674,20 @@ namespace AB
                     // Each space-separated word is tested against all text of an entry, group
                     // names included, ignoring case. Empty words, as from two spaces in a row, are
                     // left out, so a text with no word finds nothing.
-                    string[] sxc = search.Text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] words = search.Text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     // Search uses anl as last loaded; a.xml is not read again here.
                     for (int a = 0; a < anl.Count; a++)
                     {
-                        for (int s = 0; s < sxc.Length; s++)
+                        for (int s = 0; s < words.Length; s++)
                         {
-                            if (anl[a].InnerText.IndexOf(sxc[s], StringComparison.CurrentCultureIgnoreCase) != -1)
+                            if (anl[a].InnerText.IndexOf(words[s], StringComparison.CurrentCultureIgnoreCase) != -1)
                             {
                                 contacts[t] = anl.Item(a).FirstChild.InnerText;
                                 contact_list.Items.Add(contacts[t]);
                                 ind[t] = a;
                                 t++;
                                 // Ends the word loop so a matching entry is listed only once.
-                                s = sxc.Length;
+                                s = words.Length;
                             }
                         }
                     }
@@ -750,22 +750,22 @@ namespace AB
                 // and the import panel is not shown.
                 csvdata = new string[fieldCount, 2000];
                 fullfield = new int[fieldCount];
-                int aa = 0;
+                int row = 0;
                 while (csv.ReadNextRecord())
                 {
                     for (int a = 0; a < fieldCount; a++)
                     {
-                        csvdata[a, aa] = csv[a];
+                        csvdata[a, row] = csv[a];
                         // fcount counts non-empty cells per column. The count is shown in brackets
                         // after each header.
-                        if (csvdata[a, aa] != "")
+                        if (csvdata[a, row] != "")
                         {
                             fcount[a]++;
                         }
                     }
-                    aa++;
+                    row++;
                 }
-                csvlength = aa;
+                csvlength = row;
                 sr.Close();
                 // Each import offers only this file's columns, in the rows of the current fields.
                 for (int a = 0; a < 20; a++)
@@ -1022,46 +1022,46 @@ namespace AB
         {
             try
             {
-                StreamWriter mj = new StreamWriter(exportdialog.FileName, false, Encoding.UTF8);
+                StreamWriter sw = new StreamWriter(exportdialog.FileName, false, Encoding.UTF8);
                 for (int a = 0; a < cnl.Count + 1; a++)
                 {
                     // Every value, header included, is followed by a comma, so each line ends with
                     // one. Values are quoted where they need it (csv_value). Group labels in child 1
                     // are not exported.
-                    mj.Write(tags_name[a].Text + ",");
+                    sw.Write(tags_name[a].Text + ",");
                 }
-                mj.WriteLine();
+                sw.WriteLine();
                 // Checked contacts are exported when any are checked; otherwise every contact now
                 // in the list is exported. A field added after an entry was saved is left empty.
                 if (contact_list.CheckedIndices.Count > 0)
                 {
                     for (int a = 0; a < contact_list.CheckedIndices.Count; a++)
                     {
-                        mj.Write(csv_value(anl[ind[contact_list.CheckedIndices[a]]].ChildNodes[0].InnerText));
-                        mj.Write(",");
+                        sw.Write(csv_value(anl[ind[contact_list.CheckedIndices[a]]].ChildNodes[0].InnerText));
+                        sw.Write(",");
                         for (int b = 0; b < cnl.Count; b++)
                         {
-                            mj.Write(csv_value(anl[ind[contact_list.CheckedIndices[a]]].ChildNodes[b + 2]?.InnerText ?? ""));
-                            mj.Write(",");
+                            sw.Write(csv_value(anl[ind[contact_list.CheckedIndices[a]]].ChildNodes[b + 2]?.InnerText ?? ""));
+                            sw.Write(",");
                         }
-                        mj.WriteLine();
+                        sw.WriteLine();
                     }
                 }
                 else
                 {
                     for (int a = 0; a < contact_list.Items.Count; a++)
                     {
-                        mj.Write(csv_value(anl[ind[a]].ChildNodes[0].InnerText));
-                        mj.Write(",");
+                        sw.Write(csv_value(anl[ind[a]].ChildNodes[0].InnerText));
+                        sw.Write(",");
                         for (int b = 0; b < cnl.Count; b++)
                         {
-                            mj.Write(csv_value(anl[ind[a]].ChildNodes[b + 2]?.InnerText ?? ""));
-                            mj.Write(",");
+                            sw.Write(csv_value(anl[ind[a]].ChildNodes[b + 2]?.InnerText ?? ""));
+                            sw.Write(",");
                         }
-                        mj.WriteLine();
+                        sw.WriteLine();
                     }
                 }
-                mj.Close();
+                sw.Close();
             }
             catch (Exception ex)
             {
