@@ -143,7 +143,7 @@ namespace AB
             this.contact_list.Name = "contact_list";
             this.contact_list.Size = new System.Drawing.Size(246, 405);
             this.contact_list.TabIndex = 1;
-            this.contact_list.SelectedIndexChanged += new System.EventHandler(this.contact_list_SelectedIndexChanged_1);
+            this.contact_list.SelectedIndexChanged += new System.EventHandler(this.contact_list_SelectedIndexChanged);
 
             this.Panel1.AutoScroll = true;
             this.Panel1.BackColor = System.Drawing.SystemColors.Window;
@@ -210,7 +210,7 @@ namespace AB
             this.import_close.TabIndex = 1;
             this.import_close.Text = "Close";
             this.import_close.UseVisualStyleBackColor = true;
-            this.import_close.Click += new System.EventHandler(this.import_close_Click_1);
+            this.import_close.Click += new System.EventHandler(this.import_close_Click);
 
             this.textBox1.Dock = System.Windows.Forms.DockStyle.Top;
             this.textBox1.Location = new System.Drawing.Point(0, 0);
@@ -421,7 +421,7 @@ namespace AB
             this.print_close.Name = "print_close";
             this.print_close.Size = new System.Drawing.Size(34, 34);
             this.print_close.Text = "Close";
-            this.print_close.Click += new System.EventHandler(this.toolStripButton6_Click);
+            this.print_close.Click += new System.EventHandler(this.print_close_Click);
 
             this.toolStripSeparator5.Name = "toolStripSeparator5";
             this.toolStripSeparator5.Size = new System.Drawing.Size(6, 37);

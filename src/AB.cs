@@ -227,7 +227,7 @@ namespace AB
             }
         }
 
-        private void contact_list_SelectedIndexChanged_1(object sender, EventArgs e)
+        private void contact_list_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -812,7 +812,7 @@ namespace AB
             }
         }
 
-        private void import_close_Click_1(object sender, EventArgs e)
+        private void import_close_Click(object sender, EventArgs e)
         {
             import_pan.Visible = false;
         }
@@ -927,11 +927,6 @@ namespace AB
         }
 
         private void print_close_Click(object sender, EventArgs e)
-        {
-            print_pan.Visible = false;
-        }
-
-        private void toolStripButton6_Click(object sender, EventArgs e)
         {
             print_pan.Visible = false;
         }
