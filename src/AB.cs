@@ -60,7 +60,7 @@ namespace AB
             tags_text[0].Location = new Point(0, 50);
             tags_text[0].ReadOnly = true;
 
-            for (int a = 1; a < 20; a++)
+            for (int a = 1; a < tags_name.Length; a++)
             {
                 tags_name[a] = new Label();
                 tags_text[a] = new TextBox();
@@ -85,7 +85,7 @@ namespace AB
             tags_import[0].Location = new Point(0, 70);
             tags_csv[0].Location = new Point(0, 90);
             tags_csv[0].DropDownStyle = ComboBoxStyle.DropDownList;
-            for (int a = 1; a < 20; a++)
+            for (int a = 1; a < tags_import.Length; a++)
             {
                 tags_import[a] = new Label();
                 tags_csv[a] = new ComboBox();
@@ -103,7 +103,7 @@ namespace AB
             stags[0].Size = new Size(200, 15);
             stags[0].Location = new Point(stags_lab.Location.X, stags_lab.Location.Y + stags_lab.Size.Height + 5);
             settings_pan.Controls.Add(stags[0]);
-            for (int a = 1; a < 20; a++)
+            for (int a = 1; a < stags.Length; a++)
             {
                 stags[a] = new TextBox();
                 stags[a].Size = new Size(200, 15);
@@ -119,7 +119,7 @@ namespace AB
             settings_pan.Controls.Add(slabs[0]);
             // The first group cannot be renamed in settings.
             slabs[0].ReadOnly = true;
-            for (int a = 1; a < 20; a++)
+            for (int a = 1; a < slabs.Length; a++)
             {
                 slabs[a] = new TextBox();
                 slabs[a].Size = new Size(200, 15);
@@ -163,7 +163,7 @@ namespace AB
                     tags_text[a].Visible = true;
                 }
                 // Rows past the current fields are hidden, as after a field is removed in settings.
-                for (a = a + 1; a < 20; a++)
+                for (a = a + 1; a < tags_text.Length; a++)
                 {
                     tags_text[a].Visible = tags_name[a].Visible = false;
                 }
@@ -216,7 +216,7 @@ namespace AB
             {
                 // If this runs before the constructor creates the rows, tags_name holds nulls; the
                 // empty catch drops that error.
-                for (int a = 0; a < 20; a++)
+                for (int a = 0; a < tags_name.Length; a++)
                 {
                     tags_name[a].Size = new Size(Panel1.Size.Width, 19);
                     tags_text[a].Size = new Size(Panel1.Size.Width, 28);
@@ -239,7 +239,7 @@ namespace AB
                 tags_text[0].Text = anl.Item(ind[a]).FirstChild.InnerText;
                 XmlNodeList cln = anl.Item(ind[a]).ChildNodes;
                 // Rows the entry has no element for are left empty.
-                for (int b = 1; b < 20; b++)
+                for (int b = 1; b < tags_text.Length; b++)
                 {
                     tags_text[b].Text = "";
                 }
@@ -533,7 +533,7 @@ namespace AB
                 settings_pan.Visible = true;
                 // Boxes past the current fields and groups are emptied, so a field or group
                 // removed at the last Save is not shown again.
-                for (int a = 0; a < 20; a++)
+                for (int a = 0; a < stags.Length; a++)
                 {
                     stags[a].Text = slabs[a].Text = "";
                 }
@@ -768,7 +768,7 @@ namespace AB
                 csvlength = row;
                 sr.Close();
                 // Each import offers only this file's columns, in the rows of the current fields.
-                for (int a = 0; a < 20; a++)
+                for (int a = 0; a < tags_csv.Length; a++)
                 {
                     tags_csv[a].Items.Clear();
                     tags_csv[a].Visible = tags_import[a].Visible = false;
@@ -971,7 +971,7 @@ namespace AB
                 // Blank boxes are skipped, so the remaining fields close up. Entries in a.xml are
                 // not rewritten and values are read by position, so removing or reordering a field
                 // changes which label shows which stored value.
-                for (int a = 0; a < 20; a++)
+                for (int a = 0; a < stags.Length; a++)
                 {
                     if (stags[a].Text != "")
                     {
@@ -986,7 +986,7 @@ namespace AB
                 cx.Load(cpath);
                 // Blank groups are skipped here too. Entries keep the group names they carry, so a
                 // renamed group no longer matches entries that hold the old name.
-                for (int a = 0; a < 20; a++)
+                for (int a = 0; a < slabs.Length; a++)
                 {
                     if (slabs[a].Text != "")
                     {
